@@ -37,7 +37,7 @@ namespace Vixen
             Name = name;
         }
 
-        public string Name { get; set; }
+        public string Name { get; }
     }
 
     /// <summary>
