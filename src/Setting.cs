@@ -54,7 +54,7 @@ namespace SkullOutput
             double result;
             int skullRange;
             double eventRange;
-            int eValue = (int)EventValue;
+            int eValue = EventValue;
 
             // When EventNeg is not below EventCenter, the event scale runs the other way, so the
             // comparisons and clamp directions below are mirrored.

@@ -26,7 +26,6 @@ namespace SkullOutput
         
         public SkullOutput()
         {
-            m_channels = null;
             m_channels = new List<Channel>();
             this.outputDialog = null;
         }
@@ -116,12 +115,12 @@ namespace SkullOutput
             foreach (XmlNode node in settingNodeList)
             {
                 m_axisSettings.Add(new Setting(node.InnerText, 
-                    (Int16)Convert.ToInt16(node.Attributes["SkullNeg"].Value),
-                    (Int16)Convert.ToInt16(node.Attributes["SkullPos"].Value),
-                    (Int16)Convert.ToInt16(node.Attributes["EventNeg"].Value),
-                    (Int16)Convert.ToInt16(node.Attributes["EventCenter"].Value),
-                    (Int16)Convert.ToInt16(node.Attributes["EventPos"].Value),
-                    (Int16)Convert.ToInt16(node.Attributes["Channel"].Value)));
+                    Convert.ToInt16(node.Attributes["SkullNeg"].Value),
+                    Convert.ToInt16(node.Attributes["SkullPos"].Value),
+                    Convert.ToInt16(node.Attributes["EventNeg"].Value),
+                    Convert.ToInt16(node.Attributes["EventCenter"].Value),
+                    Convert.ToInt16(node.Attributes["EventPos"].Value),
+                    Convert.ToInt16(node.Attributes["Channel"].Value)));
             }
         }
     
@@ -132,7 +131,6 @@ namespace SkullOutput
         public void Event(byte[] channelvalues)
         {
             
-            byte levelByte = channelvalues[0];  
             double[] axisValues = new double[4];
             
             int i = 0;
@@ -152,8 +150,6 @@ namespace SkullOutput
 
         public void Initialize(IExecutable executableObject, SetupData setupData, XmlNode setupNode)
         {
-            var channelsEnum = executableObject.Channels;
-
             m_channels.AddRange(executableObject.Channels);
             m_setupdata = setupData;
             m_setupnode = setupNode;
@@ -164,7 +160,7 @@ namespace SkullOutput
             // Setting per Axes value, in enum order; nothing is written until Setup is confirmed.
             if (m_setupnode.SelectSingleNode("Settings") == null)
             {
-                XmlNode temp = Xml.GetNodeAlways(m_setupnode, "Settings");
+                Xml.GetNodeAlways(m_setupnode, "Settings");
                 foreach (Axes newaxes in Enum.GetValues(typeof(Axes)))
                 {
                     m_axisSettings.Add(new Setting(newaxes.ToString()));                   
