@@ -59,13 +59,13 @@ namespace SkullOutput
             {
                 // Existing axis nodes are cleared before rewriting so that a save replaces the old
                 // entries rather than appending to them.
-                XmlNode tempSetupNode = m_setupnode.SelectSingleNode("Settings");
-                tempSetupNode.RemoveAll();
+                XmlNode settingsNode = m_setupnode.SelectSingleNode("Settings");
+                settingsNode.RemoveAll();
                 
                 // The dialog's list replaces the current one, so its order becomes the axis order
                 // used in Event.
                 m_axisSettings  = setupDialog.Settings;
-                WriteSettings(tempSetupNode);
+                WriteSettings(settingsNode);
             }
             setupDialog.Close();
         }
@@ -144,7 +144,7 @@ namespace SkullOutput
                 
             }
 
-            this.outputDialog.UpdateAxis(axisValues[0], axisValues[1], axisValues[2], axisValues[3]);
+            this.outputDialog.UpdateAxis(axisValues[(int)Axes.Nod], axisValues[(int)Axes.Rotate], axisValues[(int)Axes.Tilt], axisValues[(int)Axes.Jaw]);
 
         }
 
@@ -161,9 +161,9 @@ namespace SkullOutput
             if (m_setupnode.SelectSingleNode("Settings") == null)
             {
                 Xml.GetNodeAlways(m_setupnode, "Settings");
-                foreach (Axes newaxes in Enum.GetValues(typeof(Axes)))
+                foreach (Axes axis in Enum.GetValues(typeof(Axes)))
                 {
-                    m_axisSettings.Add(new Setting(newaxes.ToString()));                   
+                    m_axisSettings.Add(new Setting(axis.ToString()));                   
                 }
                
             }
